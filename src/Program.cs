@@ -19,9 +19,9 @@ namespace SetITHitWebDAVServerLicense
             if(args.Length < 1)
                 return 1;
 
-            switch (string.CompareOrdinal(args[0], "license"))
+            switch (args[0])
             {
-                case 0:
+                case "license":
                     {
                         try
                         {
